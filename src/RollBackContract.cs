@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using LumenWorks.Framework.IO.Csv;
 using ADOX;
 
 namespace WindowsFormsApplication1

@@ -1,0 +1,23 @@
+// Stand-in for the ADOX COM library (Microsoft ADO Ext.), which has no Mono build: creating a
+// catalog creates the empty database file named by "Data Source=" in the connection string,
+// kept as an SQLite file that the OleDb stand-in opens.
+using System.IO;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace ADOX
+{
+    public class CatalogClass
+    {
+        public object Create(string ConnectString)
+        {
+            string path = Regex.Match(ConnectString, @"Data Source\s*=\s*([^;]+)", RegexOptions.IgnoreCase).Groups[1].Value.Trim().Replace('\\', '/');
+            if (File.Exists(path))
+            {
+                throw new IOException("Database already exists.");
+            }
+            SqliteConnection.CreateFile(path);
+            return null;
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WindowsFormsApplication1;
+using Xunit;
+
+namespace WindowsFormsApplication1.Tests
+{
+    public class DirectDebitTests
+    {
+        static EasyDebits OpenDebits(int daysBack)
+        {
+            EasyBusiness main = Ui.Start();
+            Ui.Click(main, "easyPaymentsToolStripMenuItem");
+            EasyDebits debits = Ui.Open<EasyDebits>();
+            Ui.Get<DateTimePicker>(debits, "dateTimePicker1").Value = DateTime.Today.AddDays(-daysBack);
+            Ui.Click(debits, "buttonLoadInvoices");
+            return debits;
+        }
+
+        [Fact]
+        public void LoadInvoicesSkipsFilteredCommentsAndPrepareDebitsOpensTheBatch()
+        {
+            Ui.Run(() =>
+            {
+                Settings1 settings = new Settings1();
+                settings.DDFilterString = "NODD";
+                settings.Save();
+
+                EasyDebits debits = OpenDebits(28);
+
+                Assert.Equal(new[] { "00000101", "00000102", "00000104", "00000105" },
+                             debits.DebtorsTable.Rows.Cast<DataRow>().Select(r => (string)r["InvoiceNumber"]).OrderBy(n => n));
+                Assert.Equal("4", Ui.Get<TextBox>(debits, "textBoxNoDebits").Text);
+                Assert.Equal("$473.00", Ui.Get<TextBox>(debits, "textBoxDebitTotal").Text);
+
+                Ui.Click(debits, "buttonPrepareDebits");
+
+                Assert.Equal("4", Ui.Get<TextBox>(Ui.Open<AccessInfo>(), "textBoxRowCount").Text);
+            });
+        }
+
+        [Fact]
+        public void CreateDebitsWritesTheAbaFileReportAndPaymentBatch()
+        {
+            Ui.Run(() =>
+            {
+                EasyDebits debits = OpenDebits(28);
+                Ui.Click(debits, "buttonPrepareDebits");
+                AccessInfo access = Ui.Open<AccessInfo>();
+                Ui.Get<DateTimePicker>(access, "dateTimePicker1").Value = new DateTime(2026, 12, 15);
+                string aba = Path.GetTempFileName(), batch = Path.GetTempFileName();
+
+                Ui.PickFile(aba);
+                Ui.Click(access, "btnCreateDebitFile");
+
+                string[] lines = File.ReadAllLines(aba);
+                Assert.All(lines, line => Assert.Equal(120, line.Length));
+                Assert.Equal("0                 01CBA       Harbour Holdings          301500DD FEES     151226" + new string(' ', 40), lines[0]);
+                Assert.Equal(new[]
+                {
+                    "1062-000 12345678 130000011000Harbour Cafe                    00000101          062-000 10002000HARBOUR HOLDINGS00000000",
+                    "1062-000 12345678 130000005500Harbour Cafe                    00000105          062-000 10002000HARBOUR HOLDINGS00000000",
+                    "1083-004   987654 130000022000Bluegum Plumbing                00000102          062-000 10002000HARBOUR HOLDINGS00000000",
+                    "1033-100123456789 130000033000Coastal Dental                  00000103          062-000 10002000HARBOUR HOLDINGS00000000",
+                    "1033-100123456789 130000008800Coastal Dental                  00000104          062-000 10002000HARBOUR HOLDINGS00000000",
+                }.OrderBy(l => l), lines.Skip(1).Take(5).OrderBy(l => l));
+                Assert.Equal("7999-999            000000080300000000000000008030                        000005" + new string(' ', 40), lines[6]);
+
+                Ui.Click(access, "buttonReport");
+                string report = Ui.Text(Ui.Open<DDReport>());
+                Assert.Contains("Transaction Count: 5", report);
+                Assert.Contains("Batch Total: $803.00", report);
+
+                Ui.PickFile(batch);
+                Ui.Click(access, "buttonSavePayments");
+                Assert.Contains(File.ReadAllLines(batch), l => l.StartsWith("2,Bluegum Plumbing,") && l.EndsWith(",200,00000102,220"));
+            });
+        }
+    }
+}
