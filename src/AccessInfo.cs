@@ -210,7 +210,7 @@ namespace WindowsFormsApplication1
                 dataGridView2.Columns["TotalTax"].Visible = false;
                 dataGridView2.Columns["TotalLines"].Visible = false;
                 dataGridView2.Columns["pKey"].Visible = false;
-                dataGridView2.Columns["payeeAccountName"].Visible = false;
+                dataGridView2.Columns["PayeeAccountName"].Visible = false;
                 dataGridView2.Columns["CardIdentification"].HeaderText = " Card ID";
                 dataGridView2.Columns["LastName"].HeaderText = "Last Name";
                 dataGridView2.Columns["InvoiceNumber"].HeaderText = "Invoice Number";

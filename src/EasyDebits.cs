@@ -140,7 +140,7 @@ public partial class EasyDebits : Form
                                      "AND (Sales.Date>={d '" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "'} AND Sales.Date<={d '" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "'}) "+
                                      "AND ((Customers.MethodOfPaymentID = PaymentMethods.PaymentMethodID)) " +
                                      "AND ((PaymentMethods.PaymentMethod = 'Direct Debit') AND " +
-                                     "(Sales.Comment Not Like '" + settings.DDFilterString.Replace("'", "''") + "%') ", EasyDebitsConnection);
+                                     "(Sales.Comment Not Like '" + settings.DDFilterString.Replace("'", "''") + "%')) ", EasyDebitsConnection);
                     }
                     //if there is no filter just select debit account
                     else
@@ -168,13 +168,12 @@ public partial class EasyDebits : Form
                     //append additional hidden columns for use in routines
                     if (!DebtorsTable.Columns.Contains("pkey"))
                     {
-                        DebtorsTable.Columns.Add("pkey", typeof(double));
+                        DebtorsTable.Columns.Add("pKey", typeof(double));
                     }
                     //loop to poplate the additional columns
                     for (int i = 0; i < DebtorsTable.Rows.Count; i++)
                     {
-                        // The column name is matched case-insensitively, so "pKey" reaches the
-                        // "pkey" column. Each row is numbered 0 to n-1 in fill order.
+                        // Each row is numbered 0 to n-1 in fill order.
                         DebtorsTable.Rows[i]["pKey"] = i;
 
                     }
