@@ -107,7 +107,7 @@ namespace WindowsFormsApplication1
                             throw new FormatException(string.Format("Line {0} of {1} is not a payment batch line", i + 1, openFileDialog1.FileName));
                         }
                         int last = fields.Length - 1;
-                        loaded.Rows.Add(fields[0], string.Join(",", fields, 1, fields.Length - 6), fields[last - 4], fields[last - 1],
+                        loaded.Rows.Add(fields[0], string.Join(",", fields, 1, fields.Length - 6), fields[last - 1], fields[last - 4],
                                         Convert.ToDouble(fields[last]), "");
                     }
                     PaymentsTable.Clear();

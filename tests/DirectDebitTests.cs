@@ -51,7 +51,7 @@ namespace WindowsFormsApplication1.Tests
                 Ui.Click(debits, "buttonPrepareDebits");
                 AccessInfo access = Ui.Open<AccessInfo>();
                 Ui.Get<DateTimePicker>(access, "dateTimePicker1").Value = new DateTime(2026, 12, 15);
-                string aba = Path.GetTempFileName(), batch = Path.GetTempFileName();
+                string aba = Path.GetTempFileName() + ".aba", batch = aba + ".csv";
 
                 Ui.PickFile(aba);
                 Ui.Click(access, "btnCreateDebitFile");
@@ -67,7 +67,7 @@ namespace WindowsFormsApplication1.Tests
                     "1033-100123456789 130000033000Coastal Dental                  00000103          062-000 10002000HARBOUR HOLDINGS00000000",
                     "1033-100123456789 130000008800Coastal Dental                  00000104          062-000 10002000HARBOUR HOLDINGS00000000",
                 }.OrderBy(l => l), lines.Skip(1).Take(5).OrderBy(l => l));
-                Assert.Equal("7999-999            000000080300000000000000008030                        000005" + new string(' ', 40), lines[6]);
+                Assert.Equal("7999-999            000008030000000000000000080300                        000005" + new string(' ', 40), lines[6]);
 
                 Ui.Click(access, "buttonReport");
                 string report = Ui.Text(Ui.Open<DDReport>());
@@ -77,6 +77,36 @@ namespace WindowsFormsApplication1.Tests
                 Ui.PickFile(batch);
                 Ui.Click(access, "buttonSavePayments");
                 Assert.Contains(File.ReadAllLines(batch), l => l.StartsWith("2,Bluegum Plumbing,") && l.EndsWith(",200,00000102,220"));
+            });
+        }
+    
+        [Fact]
+        public void PrepareDebitsReportsBadBankDetailsMissingSettingsAndAnEmptyTable()
+        {
+            Ui.Run(() =>
+            {
+                EasyDebits debits = OpenDebits(45);
+                Assert.Equal(6, debits.DebtorsTable.Rows.Count);
+
+                Ui.Click(debits, "buttonPrepareDebits");
+
+                Assert.True(Ui.Said("Errors found in bank account details and cannot continue"));
+                Assert.False(Ui.IsOpen<AccessInfo>());
+                string report = Ui.Text(Ui.Open<BankErrorsReport>());
+                Assert.Contains("Customer bank accounts with incorrect details", report);
+                Assert.Matches(@"CUST004\s+Smith Joinery\s+06200 is too short\s+1234 is too short", report);
+                Assert.DoesNotContain("Harbour Cafe", report);
+
+                Settings1 settings = new Settings1();
+                settings.OriginatorAccount = "";
+                settings.Save();
+                Ui.Click(debits, "buttonPrepareDebits");
+                Assert.True(Ui.Said("Bank details are missing from the options menu"));
+
+                Ui.Click(debits, "btnClear");
+                Assert.Equal("0", Ui.Get<TextBox>(debits, "textBoxNoDebits").Text);
+                Ui.Click(debits, "buttonPrepareDebits");
+                Assert.True(Ui.Said("Please ensure at least one invoice is loaded."));
             });
         }
     }

@@ -26,6 +26,7 @@ namespace WindowsFormsApplication1.Tests
         public static readonly List<string> Messages = new List<string>();
         static readonly Queue<DialogResult> replies = new Queue<DialogResult>();
         static readonly Queue<string> files = new Queue<string>();
+        static readonly HashSet<Form> answered = new HashSet<Form>();
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         static Ui()
@@ -122,14 +123,19 @@ namespace WindowsFormsApplication1.Tests
                 if (kind == "MessageBoxForm" && form.Visible)
                 {
                     Messages.Add(form.Text + ": " + Get<string>(form, "msgbox_text"));
+                    Console.WriteLine("MSG " + Messages.Last());
                     bool question = Get<MessageBoxButtons>(form, "msgbox_buttons") != MessageBoxButtons.OK;
                     form.DialogResult = !question ? DialogResult.OK : replies.Count > 0 ? replies.Dequeue() : DialogResult.Yes;
                 }
-                else if (kind == "DialogForm" && form.Visible)
+                else if (kind == "DialogForm" && form.Visible && answered.Add(form))
                 {
                     ComboBox name = All(form).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
                     name.Text = files.Count > 0 ? files.Dequeue() : "";
-                    ((Button)form.AcceptButton).PerformClick();
+                    Console.WriteLine("FILE " + name.Text);
+                    // Clicked after this tick returns: the timer does not tick again inside its own
+                    // handler, and saving may ask a question of its own.
+                    Button accept = (Button)form.AcceptButton;
+                    form.BeginInvoke((Action)accept.PerformClick);
                 }
             }
         }
