@@ -862,8 +862,10 @@ namespace WindowsFormsApplication1
                 FilePath = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 
                 // The guide is expected beside the executable. Any failure, including a missing
-                // file or no PDF handler, gives the same message.
-                Process.Start(FilePath + "\\AUEasyDebitsUserGuide.pdf"); // Specify full path of the pdf with name of the pdf file and extention
+                // file or no PDF handler, gives the same message. Mono's shell execute does not hand
+                // a document on to xdg-open, so on Unix the guide is given to xdg-open itself.
+                string Guide = System.IO.Path.Combine(FilePath, "AUEasyDebitsUserGuide.pdf"); // Specify full path of the pdf with name of the pdf file and extention
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + Guide + "\""); else Process.Start(Guide);
             }
             catch
             {

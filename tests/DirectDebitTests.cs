@@ -97,6 +97,11 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Matches(@"CUST004\s+Smith Joinery\s+06200 is too short\s+1234 is too short", report);
                 Assert.DoesNotContain("Harbour Cafe", report);
 
+                Myob.Query("UPDATE Customers SET PaymentBankBranch = '062-0001', PaymentBankAccountNumber = '' WHERE CardRecordID = 4");
+                Ui.Click(debits, "buttonLoadInvoices");
+                Ui.Click(debits, "buttonPrepareDebits");
+                Assert.Matches(@"CUST004\s+Smith Joinery\s+062-0001 is too long\s+Is Missing", Ui.Text(Ui.Open<BankErrorsReport>()));
+
                 Settings1 settings = new Settings1();
                 settings.OriginatorAccount = "";
                 settings.Save();

@@ -123,7 +123,6 @@ namespace WindowsFormsApplication1.Tests
                 if (kind == "MessageBoxForm" && form.Visible)
                 {
                     Messages.Add(form.Text + ": " + Get<string>(form, "msgbox_text"));
-                    Console.WriteLine("MSG " + Messages.Last());
                     bool question = Get<MessageBoxButtons>(form, "msgbox_buttons") != MessageBoxButtons.OK;
                     form.DialogResult = !question ? DialogResult.OK : replies.Count > 0 ? replies.Dequeue() : DialogResult.Yes;
                 }
@@ -131,7 +130,6 @@ namespace WindowsFormsApplication1.Tests
                 {
                     ComboBox name = All(form).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
                     name.Text = files.Count > 0 ? files.Dequeue() : "";
-                    Console.WriteLine("FILE " + name.Text);
                     // Clicked after this tick returns: the timer does not tick again inside its own
                     // handler, and saving may ask a question of its own.
                     Button accept = (Button)form.AcceptButton;
