@@ -210,6 +210,8 @@ namespace WindowsFormsApplication1
             this.dataGridView1.Size = new System.Drawing.Size(846, 269);
             this.dataGridView1.TabIndex = 41;
             this.dataGridView1.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView1_UserDeletedRow_1);
+            // Mono deletes the selected rows on the Delete key without raising UserDeletedRow.
+            this.dataGridView1.KeyUp += (sender, e) => { if (e.KeyCode == System.Windows.Forms.Keys.Delete) this.dataGridView1_UserDeletedRow_1(sender, null); };
             // 
             // EasyDebits
             // 

@@ -36,9 +36,16 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal("4", Ui.Get<TextBox>(debits, "textBoxNoDebits").Text);
                 Assert.Equal("$473.00", Ui.Get<TextBox>(debits, "textBoxDebitTotal").Text);
 
+                DataGridView grid = Ui.Get<DataGridView>(debits, "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["InvoiceNumber"].Value == "00000105").Cells["CardIdentification"];
+                grid.CurrentRow.Selected = true;
+                Ui.Press(grid, Keys.Delete);
+                Assert.Equal("3", Ui.Get<TextBox>(debits, "textBoxNoDebits").Text);
+                Assert.Equal("$418.00", Ui.Get<TextBox>(debits, "textBoxDebitTotal").Text);
+
                 Ui.Click(debits, "buttonPrepareDebits");
 
-                Assert.Equal("4", Ui.Get<TextBox>(Ui.Open<AccessInfo>(), "textBoxRowCount").Text);
+                Assert.Equal("3", Ui.Get<TextBox>(Ui.Open<AccessInfo>(), "textBoxRowCount").Text);
             });
         }
 

@@ -165,6 +165,15 @@ namespace WindowsFormsApplication1.Tests
             else ((Button)item).PerformClick();
         }
 
+        /// <summary>A key pressed and let go on a control, as the keyboard sends it.</summary>
+        public static void Press(Control control, Keys key)
+        {
+            Message down = Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            Message up = Message.Create(control.Handle, 0x101, (IntPtr)key, IntPtr.Zero);
+            if (!control.PreProcessMessage(ref down)) typeof(Control).GetMethod("WndProc", Any).Invoke(control, new object[] { down });
+            typeof(Control).GetMethod("WndProc", Any).Invoke(control, new object[] { up });
+        }
+
         public static T Open<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Last();
