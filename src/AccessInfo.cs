@@ -203,6 +203,9 @@ namespace WindowsFormsApplication1
                     CurrentState = ProgramState.BankDetailsLoaded;
                 }
 
+                // Mono rebuilds a bound grid's columns when its window is created, which would undo
+                // the settings below, so the window is created before binding.
+                IntPtr gridHandle = dataGridView2.Handle;
                 dataGridView2.DataSource = DebtorsTable1;
                 // Each name here must exist in DebtorsTable1. A missing one gives a null column
                 // and a NullReferenceException, which is caught below before CurrentState changes.

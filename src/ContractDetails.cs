@@ -33,6 +33,14 @@ namespace WindowsFormsApplication1
             InitializeComponent();
             cn = Conn;
             MYOBConnection = MYConn;
+        }
+
+        /// <summary>
+        /// Loaded once the window exists: Mono rebuilds a bound grid's columns when its window is
+        /// created.
+        /// </summary>
+        private void ContractDetails_Load(object sender, EventArgs e)
+        {
             LoadContracts();
         }
 
@@ -224,6 +232,7 @@ namespace WindowsFormsApplication1
             this.Controls.Add(this.a1Panel1);
             this.Name = "ContractDetails";
             this.Text = "Maintain Contracts";
+            this.Load += new System.EventHandler(this.ContractDetails_Load);
             this.a1Panel1.ResumeLayout(false);
             this.a1Panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

@@ -54,6 +54,21 @@ namespace WindowsFormsApplication1
                                                row["Date"].ToString(), Convert.ToDouble(row["OutstandingBalance"]), "");
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Load Payments");
+            }
+        }
+
+        /// <summary>
+        /// The grid is set up once the window exists: Mono rebuilds a bound grid's columns when
+        /// its window is created.
+        /// </summary>
+        private void EasyPay_Load(object sender, EventArgs e)
+        {
+            try
+            {
                 ShowPayments();
             }
             catch (Exception ex)
@@ -403,6 +418,7 @@ namespace WindowsFormsApplication1
             this.Name = "EasyPay";
             this.Text = "Record Payments";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EasyPay_FormClosing);
+            this.Load += new System.EventHandler(this.EasyPay_Load);
             this.a1Panel1.ResumeLayout(false);
             this.a1Panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

@@ -27,6 +27,21 @@ namespace WindowsFormsApplication1
                 OdbcDataAdapter adapter = new OdbcDataAdapter("SELECT Customers.CardIdentification, Customers.LastName FROM Customers Customers " +
                                                               "WHERE Customers.IsInactive = 'N'", MYOBConnection);
                 adapter.Fill(CustomersTable);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Select Customer");
+            }
+        }
+
+        /// <summary>
+        /// Bound once the window exists: Mono rebuilds a bound grid's columns when its window is
+        /// created.
+        /// </summary>
+        private void SelectBankCustomer_Load(object sender, EventArgs e)
+        {
+            try
+            {
                 dataGridView1.DataSource = CustomersTable;
                 dataGridView1.Columns["CardIdentification"].HeaderText = "Card ID";
                 dataGridView1.Columns["LastName"].HeaderText = "Name";
@@ -127,6 +142,7 @@ namespace WindowsFormsApplication1
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Name = "SelectBankCustomer";
             this.Text = "Select Customer";
+            this.Load += new System.EventHandler(this.SelectBankCustomer_Load);
             this.a1Panel1.ResumeLayout(false);
             this.a1Panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

@@ -49,7 +49,7 @@ namespace Microsoft.Reporting.WinForms
             page.WordWrap = false;
             page.ScrollBars = ScrollBars.Both;
             page.BackColor = Color.White;
-            page.Font = new Font(FontFamily.GenericMonospace, 9F);
+            page.Font = new Font(FontFamily.GenericMonospace, 10F);
             page.Dock = DockStyle.Fill;
             Controls.Add(page);
         }
@@ -76,6 +76,7 @@ namespace Microsoft.Reporting.WinForms
                     report = XDocument.Load(stream);
                 }
                 page.Text = Render(report.Root);
+                page.Select(0, 0);
             }
             catch (Exception ex)
             {

@@ -45,7 +45,11 @@ namespace WindowsFormsApplication1.Tests
 
                 Ui.Click(debits, "buttonPrepareDebits");
 
-                Assert.Equal("3", Ui.Get<TextBox>(Ui.Open<AccessInfo>(), "textBoxRowCount").Text);
+                AccessInfo access = Ui.Open<AccessInfo>();
+                Assert.Equal("3", Ui.Get<TextBox>(access, "textBoxRowCount").Text);
+                DataGridView batch = Ui.Get<DataGridView>(access, "dataGridView2");
+                Assert.False(batch.Columns["CardRecordID"].Visible);
+                Assert.Equal(" Card ID", batch.Columns["CardIdentification"].HeaderText);
             });
         }
 
@@ -84,6 +88,11 @@ namespace WindowsFormsApplication1.Tests
                 Ui.PickFile(batch);
                 Ui.Click(access, "buttonSavePayments");
                 Assert.Contains(File.ReadAllLines(batch), l => l.StartsWith("2,Bluegum Plumbing,") && l.EndsWith(",200,00000102,220"));
+
+                Ui.Click(access, "buttonRecordPayments");
+                EasyPay pay = Ui.Open<EasyPay>();
+                Assert.Equal("5", Ui.Get<TextBox>(pay, "textBoxNoPayments").Text);
+                Assert.False(Ui.Get<DataGridView>(pay, "dataGridView1").Columns["CardRecordID"].Visible);
             });
         }
     
