@@ -37,6 +37,9 @@ namespace WindowsFormsApplication1
         {
             try
             {
+                // Mono fails on a row position past the end of a list that then shrinks, so the
+                // position goes back to the first row before the lists change.
+                if (customerBankDetailsBindingSource.Count > 0) customerBankDetailsBindingSource.Position = 0;
                 if (MYOBConnection.State == ConnectionState.Open)
                 {
                     this.Cursor = Cursors.WaitCursor;
@@ -247,6 +250,7 @@ namespace WindowsFormsApplication1
         private void buttonSaveUsers_Click(object sender, EventArgs e)
         { 
             try { 
+            if (customerBankDetailsBindingSource.Count > 0) customerBankDetailsBindingSource.Position = 0;
 
             // These flags are reset on every save. The save helpers only ever set
             // allUpdatesSuccessful to false, so a failure from an earlier save would otherwise
@@ -650,6 +654,7 @@ namespace WindowsFormsApplication1
 
         private void buttonSelector_Click(object sender, EventArgs e)
         {
+            if (customerBankDetailsBindingSource.Count > 0) customerBankDetailsBindingSource.Position = 0;
             // This button has two jobs. In add mode it toggles ticking of every loaded customer.
             // In edit mode it only lists customers whose details fail validation, and saves
             // nothing.
@@ -876,6 +881,7 @@ namespace WindowsFormsApplication1
         {
             try
             {
+                if (customerBankDetailsBindingSource.Count > 0) customerBankDetailsBindingSource.Position = 0;
                 CustomerListEditing.Clear();
                 // Matching is a case-insensitive substring test on card ID or last name. Empty
                 // search text matches every customer.

@@ -369,6 +369,9 @@ namespace WindowsFormsApplication1
         {
             try
             {
+                // Mono fails on a row position past the end of a list that then shrinks, so the
+                // position goes back to the first row before the lists change.
+                if (customerBankDetailsBindingSource.Count > 0) customerBankDetailsBindingSource.Position = 0;
                 if (MYOBConnection.State == ConnectionState.Open)
                 {
                     Cursor = Cursors.WaitCursor;
@@ -487,6 +490,7 @@ namespace WindowsFormsApplication1
         {
             try
             {
+                if (customerBankDetailsBindingSource.Count > 0) customerBankDetailsBindingSource.Position = 0;
                 // Saving needs both a completed load and an open connection. The else branches
                 // report whichever of the two is missing.
                 if (IsLoaded == LoadedState.Loaded && MYOBConnection.State == ConnectionState.Open)
@@ -896,6 +900,7 @@ namespace WindowsFormsApplication1
         {
             try
             {
+                if (customerBankDetailsBindingSource.Count > 0) customerBankDetailsBindingSource.Position = 0;
                 CustomerListEditing.Clear();
 
                 foreach (CustomerBankDetails c in CustomerList)

@@ -28,6 +28,13 @@ namespace WindowsFormsApplication1.Tests
             return Listed(form).Single(c => c.LastName == name);
         }
 
+        /// <summary>The user's click on the bottom row, which Mono must not trip over when the list shrinks.</summary>
+        static void ClickLastRow(Form form)
+        {
+            DataGridView grid = Ui.Get<DataGridView>(form, "dataGridView1");
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+        }
+
         static object[] Customer(int id)
         {
             return Myob.Query("SELECT MethodOfPaymentID, PaymentBankBranch, PaymentBankAccountNumber FROM Customers WHERE CardRecordID = " + id).Rows[0].ItemArray;
@@ -45,10 +52,12 @@ namespace WindowsFormsApplication1.Tests
                 summit.Add = true;
                 summit.PaymentBankBranch = "062-123";
                 summit.PaymentBankAccountNumber = "7654321";
+                ClickLastRow(add);
                 Ui.Reply(DialogResult.Yes);
                 Ui.Click(add, "buttonSaveUsers");
 
                 Assert.True(Ui.Said("Selected customers have been marked as paying by direct debit."));
+                Assert.False(Ui.Said("Load MYOB Customers"));
                 Assert.Equal(new object[] { 3, "062-123", "7654321" }, Customer(8));
                 Assert.Matches(@"CUST008\s+Summit Fitness\s+062-123\s+7654321\s+Success", Ui.Text(Ui.Open<BankErrorsReport>()));
                 Assert.DoesNotContain(Listed(add), c => c.LastName == "Summit Fitness");
@@ -78,6 +87,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.True(Ui.Said("Selected customers have been updated"));
                 Assert.Equal(new object[] { 3, "062-000", "11223344" }, Customer(4));
 
+                ClickLastRow(add);
                 Ui.Get<TextBox>(add, "textBoxRefineList").Text = "HARB";
                 Ui.Click(add, "buttonSearch");
                 Assert.Equal(new[] { "Harbour Cafe" }, shown.Cast<CustomerBankDetails>().Select(c => c.LastName));
@@ -132,11 +142,13 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(4, Listed(remove).Count);
 
                 Card(remove, "Bluegum Plumbing").Add = true;
+                ClickLastRow(remove);
                 method.SelectedIndex = 1;
                 Ui.Reply(DialogResult.Yes);
                 Ui.Click(remove, "buttonSaveUsers");
 
                 Assert.True(Ui.Said("Selected customers have been marked as not paying by Direct Debit."));
+                Assert.False(Ui.Said("Load MYOB Customers"));
                 Assert.Equal(2, Customer(2)[0]);
                 Assert.Matches(@"removed from Direct Debit list to Cheque[\s\S]*CUST002\s+Bluegum Plumbing\s+083-004\s+987654\s+Success", Ui.Text(Ui.Open<BankErrorsReport>()));
                 Assert.DoesNotContain(Listed(remove), c => c.LastName == "Bluegum Plumbing");
