@@ -41,6 +41,11 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(new object[] { "C", 0.0, "C", 0.0, "O", 38.0 },
                              sales.Rows.Cast<DataRow>().SelectMany(r => new[] { r[1], r[2] }));
                 Assert.Equal(1, Convert.ToInt32(Myob.Value("SELECT COUNT(*) FROM Import_Receive_Payments WHERE RecordID = '3' AND AmountApplied = 50 AND PaymentMethod = 'Direct Debit'")));
+
+                EasyBusiness.EasyPayOpen = true;
+                pay.Close();
+                Assert.True(Ui.Said("Do you want to exit the payments screen?"));
+                Assert.False(EasyBusiness.EasyPayOpen);
             });
         }
 
