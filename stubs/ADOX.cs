@@ -2,7 +2,6 @@
 // catalog creates the empty database file named by "Data Source=" in the connection string,
 // kept as an SQLite file that the OleDb stand-in opens.
 using System.IO;
-using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace ADOX
@@ -11,7 +10,7 @@ namespace ADOX
     {
         public object Create(string ConnectString)
         {
-            string path = Regex.Match(ConnectString, @"Data Source\s*=\s*([^;]+)", RegexOptions.IgnoreCase).Groups[1].Value.Trim().Replace('\\', '/');
+            string path = System.Data.OleDb.OleDbConnection.FilePath(ConnectString);
             if (File.Exists(path))
             {
                 throw new IOException("Database already exists.");

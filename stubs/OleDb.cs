@@ -36,10 +36,15 @@ namespace System.Data.OleDb
             set
             {
                 connectionString = value ?? "";
-                Match file = Regex.Match(connectionString, @"Data Source\s*=\s*([^;]+)", RegexOptions.IgnoreCase);
-                string path = file.Success ? file.Groups[1].Value.Trim().Replace('\\', '/') : "";
-                Inner.ConnectionString = "Data Source=" + path + ";Version=3";
+                Inner.ConnectionString = "Data Source=" + FilePath(connectionString) + ";Version=3";
             }
+        }
+
+        /// <summary>The file that "Data Source=" names, with backslashes turned to '/'.</summary>
+        internal static string FilePath(string connectionString)
+        {
+            Match file = Regex.Match(connectionString, @"Data Source\s*=\s*([^;]+)", RegexOptions.IgnoreCase);
+            return file.Success ? file.Groups[1].Value.Trim().Replace('\\', '/') : "";
         }
 
         public ConnectionState State
