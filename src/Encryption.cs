@@ -25,9 +25,9 @@ namespace WindowsFormsApplication1
                 string strEncryptionKey = "ENCRYPTION_KEY_PLACEHOLDER";
                 return Decrypt(strEncrypted, strEncryptionKey);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                return "Wrong Input. " + ex.Message;
+                throw;
             }
         }
 
@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1
                 objHashMD5 = null;
                 objDESCrypto.Key = byteHash;
                 objDESCrypto.Mode = System.Security.Cryptography.CipherMode.ECB;
-                byteBuff = System.Text.ASCIIEncoding.ASCII.GetBytes(strToEncrypt);
+                byteBuff = System.Text.Encoding.UTF8.GetBytes(strToEncrypt);
 
                 return Convert.ToBase64String(objDESCrypto.CreateEncryptor().
                     TransformFinalBlock(byteBuff, 0, byteBuff.Length));
@@ -72,14 +72,14 @@ namespace WindowsFormsApplication1
                 objDESCrypto.Mode = System.Security.Cryptography.CipherMode.ECB;
 
                 byteBuff = Convert.FromBase64String(strEncrypted);
-                string strDecrypted = System.Text.ASCIIEncoding.ASCII.GetString(objDESCrypto.CreateDecryptor().TransformFinalBlock(byteBuff, 0, byteBuff.Length));
+                string strDecrypted = System.Text.Encoding.UTF8.GetString(objDESCrypto.CreateDecryptor().TransformFinalBlock(byteBuff, 0, byteBuff.Length));
                 objDESCrypto = null;
 
                 return strDecrypted;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                return "Wrong Input. " + ex.Message;
+                throw;
             }
         }
     }

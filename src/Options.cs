@@ -60,9 +60,6 @@ namespace WindowsFormsApplication1
                 checkBoxODBCv10.Checked = settings.ODBCv10;
                 textBoxDatafile.Text = settings.Datafile;
                 textBoxExecutable.Text = settings.Executable;
-                // Nothing stored yet is shown as empty rather than decrypted.
-                textBoxUserName.Text = settings.UserName.Length > 0 ? Encryption.Decrypt(settings.UserName) : "";
-                textBoxPassword.Text = settings.Password.Length > 0 ? Encryption.Decrypt(settings.Password) : "";
                 textBoxDDFilterString.Text = settings.DDFilterString;
                 textBoxOutPutPath.Text = settings.OutPutPath;
                 textBoxAccountName.Text = settings.AccountName;
@@ -73,6 +70,11 @@ namespace WindowsFormsApplication1
                 textBoxOriginatorBSB.Text = settings.OriginatorBSB;
                 textBoxOriginatorAccount.Text = settings.OriginatorAccount;
                 textBoxNameOfRemitter.Text = settings.NameOfRemitter;
+                // Nothing stored yet is shown as empty rather than decrypted. These come last, so
+                // a stored value that cannot be decrypted is reported with every other field
+                // already shown.
+                textBoxUserName.Text = settings.UserName.Length > 0 ? Encryption.Decrypt(settings.UserName) : "";
+                textBoxPassword.Text = settings.Password.Length > 0 ? Encryption.Decrypt(settings.Password) : "";
             }
             catch (Exception ex)
             {

@@ -57,7 +57,7 @@ namespace WindowsFormsApplication1.Tests
                 Ui.Get<CheckBox>(options, "checkBoxUseDSN").Checked = true;
                 Ui.Get<TextBox>(options, "textBoxDSNName").Text = "MYOB";
                 Ui.Get<TextBox>(options, "textBoxUserName").Text = "Administrator";
-                Ui.Get<TextBox>(options, "textBoxPassword").Text = "secret";
+                Ui.Get<TextBox>(options, "textBoxPassword").Text = "sécret";
                 Ui.Get<TextBox>(options, "textBoxDDFilterString").Text = "NODD";
                 Ui.Get<TextBox>(options, "textBoxOriginatorBSB").Text = "083-001";
                 Ui.Click(options, "buttonSave");
@@ -65,9 +65,16 @@ namespace WindowsFormsApplication1.Tests
                 Settings1 saved = new Settings1();
                 Assert.True(saved.ODBCWorking && saved.UseMYOBDSN);
                 Assert.Equal(new[] { "MYOB", "NODD", "083-001" }, new[] { saved.MYOBDSNName, saved.DDFilterString, saved.OriginatorBSB });
-                Assert.NotEqual("secret", saved.Password);
-                Assert.Equal("secret", Encryption.Decrypt(saved.Password));
+                Assert.NotEqual("sécret", saved.Password);
+                Assert.Equal("sécret", Encryption.Decrypt(saved.Password));
                 Assert.Equal("Administrator", Ui.Get<TextBox>(new Options(), "textBoxUserName").Text);
+
+                saved.Password = "not encrypted";
+                saved.Save();
+                Ui.Messages.Clear();
+                Options reopened = new Options();
+                Assert.True(Ui.Said("Options: "));
+                Assert.Equal(new[] { "", "083-001" }, new[] { Ui.Get<TextBox>(reopened, "textBoxPassword").Text, Ui.Get<TextBox>(reopened, "textBoxOriginatorBSB").Text });
 
                 Ui.Click(main, "connectToolStripMenuItem");
                 Assert.True(Ui.Said("Reconnected to MYOB file"));
@@ -114,6 +121,7 @@ namespace WindowsFormsApplication1.Tests
                 Ui.Click(main, "exitToolStripMenuItem");
                 Assert.True(Ui.Said("Do you want to exit the program?"));
                 Assert.True(main.Visible);
+                Assert.Equal(ConnectionState.Open, EasyBusiness.JalvoVanConnection.State);
 
                 Ui.Reply(DialogResult.Yes);
                 main.Close();
