@@ -382,7 +382,7 @@ namespace WindowsFormsApplication1
                 Settings1 SettingInfo = new Settings1();
                 // This commits pending grid edits and deletions so the file is built from the rows
                 // as they now stand.
-                DirectDebitResults.AcceptChanges();
+                DebtorsTable1.AcceptChanges();
                 string output = "";
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                 saveFileDialog1.InitialDirectory = SettingInfo.OutPutPath;
@@ -474,7 +474,7 @@ namespace WindowsFormsApplication1
         {
             try
             {
-                DirectDebitResults.AcceptChanges();
+                DebtorsTable1.AcceptChanges();
             }
             catch (Exception ex)
             {
@@ -494,8 +494,7 @@ namespace WindowsFormsApplication1
                 {
                     if (!PaymentWindowLoaded)
                     {
-                        // The first window receives DebtorsTable1, while a reopened one receives
-                        // DirectDebitResults.
+                        // The first window and any reopened one receive DebtorsTable1.
                         EasyPay X1 = new EasyPay(MYOBConnection1, DebtorsTable1);
                         X1.Show();
                         PaymentWindowLoaded = true;
@@ -509,7 +508,7 @@ namespace WindowsFormsApplication1
                         // stay open.
                         if (result != DialogResult.No)
                         {
-                            EasyPay X1 = new EasyPay(MYOBConnection1, DirectDebitResults);
+                            EasyPay X1 = new EasyPay(MYOBConnection1, DebtorsTable1);
                             X1.Show();
                         }
                     }
@@ -528,8 +527,8 @@ namespace WindowsFormsApplication1
         #endregion
 
         /// <summary>
-        /// Builds the batch report from DebtorsTable1. ReportOutput lives on the form and is
-        /// appended to on each click, and Header3 shows the list's count.
+        /// Builds the batch report from DebtorsTable1. ReportOutput is started afresh on each
+        /// click, and Header3 shows the list's count.
         /// </summary>
         private void buttonReport_Click(object sender, EventArgs e)
         {
@@ -537,6 +536,7 @@ namespace WindowsFormsApplication1
             {
                 if (CurrentState == ProgramState.DebitsFileCreated)
                 {
+                    ReportOutput = new List<PaymentResult>();
                     foreach (DataRow dr in DebtorsTable1.Rows)
                     {
                         PaymentResult Result1 = new PaymentResult();
@@ -623,7 +623,7 @@ namespace WindowsFormsApplication1
                     {
                         output = saveFileDialog1.FileName;
                         // File.CreateText overwrites an existing file and writes UTF-8.
-                        OutStream1 = File.CreateText(output);
+                        using (OutStream1 = File.CreateText(output))
                         foreach (DataRow row in DebtorsTable1.Rows)
                         {
                             string ID = row["CardRecordID"].ToString();

@@ -225,7 +225,7 @@ namespace WindowsFormsApplication1
 
             string BankServiceCode = Settings.BNZBulkIndiv;
 
-            sw.WriteLine(string.Format("{0},{1},{2},{3},{4},{5},{6},{7},", BNZRecordType, BNZVarsion, Spare1, Spare2, BNZUserBankAccountStuff, BNZ_TranType, BNZSendingDate, BNZSettlementDate, BankServiceCode));
+            sw.WriteLine(string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}", BNZRecordType, BNZVarsion, Spare1, Spare2, BNZUserBankAccountStuff, BNZ_TranType, BNZSendingDate, BNZSettlementDate, BankServiceCode));
 
             string BNZDetailRecordType = "2";
             string BNZDetailTransactionCode = "00";

@@ -80,7 +80,7 @@ namespace WindowsFormsApplication1
             {
                 if (m_SceheduleID != "U")
                 {
-                    return Convert.ToDateTime("30/12/2999");
+                    return new DateTime(2999, 12, 30);
                 }
                 return m_EndDate;
             }

@@ -137,7 +137,7 @@ public partial class EasyDebits : Form
                                    "Sales.InvoiceNumber,  Sales.Date, Sales.TotalTax, Sales.TotalLines, Sales.OutstandingBalance " +
                                      "FROM Customers Customers,  Sales Sales,  PaymentMethods PaymentMethods  " +
                                      "WHERE Sales.CardRecordID = Customers.CardRecordID AND Sales.InvoiceStatusID='O' " +
-                                     "AND (Sales.Date>={d '" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "'} AND Sales.Date<={d '" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "'}) "+
+                                     "AND (Sales.Date>={d '" + dateTimePicker1.Value.ToString("yyyy-MM-dd") + "'} AND Sales.Date<={d '" + dateTimePicker2.Value.ToString("yyyy-MM-dd") + "'}) "+
                                      "AND ((Customers.MethodOfPaymentID = PaymentMethods.PaymentMethodID)) " +
                                      "AND ((PaymentMethods.PaymentMethod = 'Direct Debit') AND " +
                                      "(Sales.Comment Not Like '" + settings.DDFilterString.Replace("'", "''") + "%')) ", EasyDebitsConnection);
@@ -153,7 +153,7 @@ public partial class EasyDebits : Form
                                    " Sales.InvoiceNumber,  Sales.Date,Sales.TotalTax,  Sales.TotalLines,  Sales.OutstandingBalance " +
                                      " FROM Customers Customers,  Sales Sales,  PaymentMethods PaymentMethods  " +
                                      "WHERE Sales.CardRecordID = Customers.CardRecordID " +
-                                     " AND Sales.InvoiceStatusID='O' AND (Sales.Date>={d '" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "'} AND Sales.Date<={d '" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "'}) "+
+                                     " AND Sales.InvoiceStatusID='O' AND (Sales.Date>={d '" + dateTimePicker1.Value.ToString("yyyy-MM-dd") + "'} AND Sales.Date<={d '" + dateTimePicker2.Value.ToString("yyyy-MM-dd") + "'}) "+
                                      "AND ((Customers.MethodOfPaymentID = PaymentMethods.PaymentMethodID)) " +
                                      "AND ((PaymentMethods.PaymentMethod = 'Direct Debit')) ", EasyDebitsConnection);
 

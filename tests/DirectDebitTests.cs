@@ -81,6 +81,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal("7999-999            000008030000000000000000080300                        000005" + new string(' ', 40), lines[6]);
 
                 Ui.Click(access, "buttonReport");
+                Ui.Click(access, "buttonReport");
                 string report = Ui.Text(Ui.Open<DDReport>());
                 Assert.Contains("Transaction Count: 5", report);
                 Assert.Contains("Batch Total: $803.00", report);
@@ -90,6 +91,8 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Contains(File.ReadAllLines(batch), l => l.StartsWith("2,Bluegum Plumbing,") && l.EndsWith(",200,00000102,220"));
 
                 Ui.Click(access, "buttonRecordPayments");
+                Ui.Click(access, "buttonRecordPayments");
+                Assert.True(Ui.Said("The payment window has already been loaded"));
                 EasyPay pay = Ui.Open<EasyPay>();
                 Assert.Equal("5", Ui.Get<TextBox>(pay, "textBoxNoPayments").Text);
                 Assert.False(Ui.Get<DataGridView>(pay, "dataGridView1").Columns["CardRecordID"].Visible);

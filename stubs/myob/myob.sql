@@ -1,6 +1,7 @@
 -- Stand-in for a MYOB AccountRight company file, read through the SQLite ODBC driver: the tables
 -- and columns the program's queries name, with sample data, and MYOB's import processing as
--- triggers. Dates are kept as yyyy/MM/dd text, which the driver reads back as dates.
+-- triggers. Dates are kept as yyyy-MM-dd text, the form of ODBC's {d '...'} escape, which the driver
+-- passes through as text and reads back as dates.
 CREATE TABLE PaymentMethods (PaymentMethodID INTEGER PRIMARY KEY, PaymentMethod TEXT NOT NULL, MethodType TEXT);
 CREATE TABLE Customers (CardRecordID INTEGER PRIMARY KEY, CardIdentification TEXT, LastName TEXT,
     IsInactive TEXT NOT NULL DEFAULT 'N', MethodOfPaymentID INTEGER NOT NULL DEFAULT 0,
@@ -57,11 +58,11 @@ INSERT INTO Customers VALUES
 
 -- Invoices fall in the four weeks before the database is built; Smith Joinery's is older.
 INSERT INTO Sales (CardRecordID, InvoiceNumber, Date, InvoiceStatusID, Comment, TotalLines, TotalTax, OutstandingBalance) VALUES
-    (1, '00000099', strftime('%Y/%m/%d', 'now', '-60 days'), 'C', '', 100.00, 10.00, 0.00),
-    (1, '00000101', strftime('%Y/%m/%d', 'now', '-21 days'), 'O', 'Monthly service', 100.00, 10.00, 110.00),
-    (2, '00000102', strftime('%Y/%m/%d', 'now', '-14 days'), 'O', '', 200.00, 20.00, 220.00),
-    (3, '00000103', strftime('%Y/%m/%d', 'now', '-10 days'), 'O', 'NODD - paid by card', 300.00, 30.00, 330.00),
-    (3, '00000104', strftime('%Y/%m/%d', 'now', '-3 days'), 'O', '', 80.00, 8.00, 88.00),
-    (1, '00000105', strftime('%Y/%m/%d', 'now', '-7 days'), 'O', 'Monthly service', 50.00, 5.00, 55.00),
-    (5, '00000106', strftime('%Y/%m/%d', 'now', '-6 days'), 'O', '', 40.00, 4.00, 44.00),
-    (4, '00000107', strftime('%Y/%m/%d', 'now', '-40 days'), 'O', '', 68.64, 6.86, 75.50);
+    (1, '00000099', strftime('%Y-%m-%d', 'now', '-60 days'), 'C', '', 100.00, 10.00, 0.00),
+    (1, '00000101', strftime('%Y-%m-%d', 'now', '-21 days'), 'O', 'Monthly service', 100.00, 10.00, 110.00),
+    (2, '00000102', strftime('%Y-%m-%d', 'now', '-14 days'), 'O', '', 200.00, 20.00, 220.00),
+    (3, '00000103', strftime('%Y-%m-%d', 'now', '-10 days'), 'O', 'NODD - paid by card', 300.00, 30.00, 330.00),
+    (3, '00000104', strftime('%Y-%m-%d', 'now', '-3 days'), 'O', '', 80.00, 8.00, 88.00),
+    (1, '00000105', strftime('%Y-%m-%d', 'now', '-7 days'), 'O', 'Monthly service', 50.00, 5.00, 55.00),
+    (5, '00000106', strftime('%Y-%m-%d', 'now', '-6 days'), 'O', '', 40.00, 4.00, 44.00),
+    (4, '00000107', strftime('%Y-%m-%d', 'now', '-40 days'), 'O', '', 68.64, 6.86, 75.50);
