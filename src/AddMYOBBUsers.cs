@@ -117,6 +117,7 @@ namespace WindowsFormsApplication1
 
                         CustomerList.Add(customer);
                     }
+                    custTableReader.Close();
 
                     OdbcCommand command = new OdbcCommand();
                     command.Connection = MYOBConnection;
@@ -143,6 +144,7 @@ namespace WindowsFormsApplication1
                         }
 
                     }
+                    reader.Close();
                     if (CustomerList.Count == 0)
                     {
                         MessageBox.Show("No customers were found to not pay by direct debit");
@@ -201,6 +203,7 @@ namespace WindowsFormsApplication1
 
                         CustomerList.Add(customer);
                     }
+                    custTableReader.Close();
 
                     customerBankDetailsBindingSource.ResetBindings(true);
                     customerBankDetailsBindingSource.DataSource = CustomerList ;

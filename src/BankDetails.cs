@@ -738,7 +738,7 @@ namespace WindowsFormsApplication1
                                 row => (string)row["CardIdentification"]);
 
                 string[] columnValuesEnd = Array.ConvertAll(BankTable.Select(),
-                                            row => (string)row["CardIdentification"]);
+                                            row => row.Field<string>("CardIdentification"));
 
                 IEnumerable<string> differenceQuery = columnValuesStart.Except(columnValuesEnd);
                 SW.WriteLine("#######################################################");
@@ -804,7 +804,7 @@ namespace WindowsFormsApplication1
                                 row => (string)row["CardIdentification"]);
 
                 string[] columnValuesEnd = Array.ConvertAll(BankTable.Select(),
-                                            row => (string)row["CardIdentification"]);
+                                            row => row.Field<string>("CardIdentification"));
 
                 IEnumerable<string> differenceQuery = columnValuesStart.Except(columnValuesEnd);
                 SW.WriteLine("#######################################################");

@@ -577,11 +577,8 @@ namespace WindowsFormsApplication1
         {
             try
             {
-                // The connection is closed before Close(). Close then raises FormClosing, which
-                // asks for confirmation and closes the connection again.
-                JalvoVanConnection.Close();
-                JalvoVanConnection.Dispose();
-
+                // Close raises FormClosing, which asks for confirmation and closes the connection
+                // only when the user confirms.
                 this.Close();
             }
             catch (Exception e1)
@@ -669,7 +666,7 @@ namespace WindowsFormsApplication1
                 }
                 finally
                 {
-                    MessageBox.Show("Reconnected to MYOB file", "Reconnected");
+                    if (JalvoVanConnection.State == ConnectionState.Open) MessageBox.Show("Reconnected to MYOB file", "Reconnected");
                 }
             }
             catch (Exception e1)
@@ -1377,7 +1374,7 @@ namespace WindowsFormsApplication1
 
                             line.CardIdentification = odr["CardIdentification"].ToString();
                             // A CardRecordID that is not numeric throws here. The outer catch then
-                            // reports it as "Nothing To Print".
+                            // reports it under "Nothing To Print".
                             line.CardRecordID = Convert.ToInt32(odr["CardRecordID"].ToString());
                             line.LastName = odr["LastName"].ToString();
                             line.PaymentBankBranch = odr["PaymentBankBranch"].ToString();
@@ -1389,6 +1386,7 @@ namespace WindowsFormsApplication1
                             list.Add(line);
 
                         }
+                        odr.Close();
 
                         ReportLine reportLine; // Add list items to reportlist
                         foreach (CustomerBankDetails x in list)
@@ -1432,11 +1430,10 @@ namespace WindowsFormsApplication1
                     MessageBox.Show("Payment method 'Direct Debit' does not exists in this MYOB file", "Error");
                 }
             }
-            catch
+            catch (Exception e1)
             {
-                // Every exception in this handler ends up with the same message, whatever the
-                // cause.
-                MessageBox.Show("Nothing To Print");
+                // Every exception in this handler is shown with its own message.
+                MessageBox.Show(e1.Message, "Nothing To Print");
             }
         }
 

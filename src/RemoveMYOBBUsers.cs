@@ -434,6 +434,7 @@ namespace WindowsFormsApplication1
                         cd.WasEdited = false;
                         CustomerList.Add(cd);
                     }
+                    rd2.Close();
 
                     // ResetBindings runs before the DataSource is reassigned. The grid is then
                     // pointed back at the full list, which clears any search view.
