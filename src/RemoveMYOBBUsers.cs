@@ -321,7 +321,7 @@ namespace WindowsFormsApplication1
             this.MinimumSize = new System.Drawing.Size(523, 632);
             this.Name = "RemoveMYOBBUsers";
             this.Text = "Remove Customers From Direct Debit";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AddMYOBBUsers_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RemoveMYOBBUsers_FormClosing);
             this.a1Panel1.ResumeLayout(false);
             this.a1Panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
@@ -784,7 +784,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void AddMYOBBUsers_FormClosing(object sender, FormClosingEventArgs e)
+        private void RemoveMYOBBUsers_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
