@@ -34,7 +34,7 @@ namespace WindowsFormsApplication1
         /// connection is assigned before LoadBankDetails because that call queries it straight
         /// away. The ODBC one is only needed later, by the scan and the customer picker.
         /// </summary>
-        public BankDetails(OdbcConnection bob, OleDbConnection conn)
+        public BankDetails(OdbcConnection MYOBconnection, OleDbConnection conn)
         {
             try
             {
@@ -47,7 +47,7 @@ namespace WindowsFormsApplication1
                    // since displayGridLineFields indexes the grid directly.
                    displayGridLineFields(0);
                 }
-                MYOBConnection = bob;
+                MYOBConnection = MYOBconnection;
             }
             catch (Exception er)
             {

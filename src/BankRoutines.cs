@@ -203,7 +203,7 @@ namespace WindowsFormsApplication1
 
             string BNZRecordType = "1";
             // The authority number is cut to at most 7 characters.
-            string BNZVarsion = LengthVerification(Settings.BNZDDAuthorityNumber, 7);
+            string BNZAuthorityNumber = LengthVerification(Settings.BNZDDAuthorityNumber, 7);
             string Spare1 = "";
             string Spare2 = "";
 
@@ -225,7 +225,7 @@ namespace WindowsFormsApplication1
 
             string BankServiceCode = Settings.BNZBulkIndiv;
 
-            sw.WriteLine(string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}", BNZRecordType, BNZVarsion, Spare1, Spare2, BNZUserBankAccountStuff, BNZ_TranType, BNZSendingDate, BNZSettlementDate, BankServiceCode));
+            sw.WriteLine(string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}", BNZRecordType, BNZAuthorityNumber, Spare1, Spare2, BNZUserBankAccountStuff, BNZ_TranType, BNZSendingDate, BNZSettlementDate, BankServiceCode));
 
             string BNZDetailRecordType = "2";
             string BNZDetailTransactionCode = "00";
@@ -498,7 +498,7 @@ namespace WindowsFormsApplication1
             // before padding, so an overlong setting cannot shift the later fields.
             StreamWriterABADetails.WriteLine(PadLeft(ABARecordType,1) + PadLeft(ABASequenceNumber,17) + PadLeft(ABASoftwareProvider,2) + PadLeft(ABAFinancialInstitutionIdentifier,3) + PadLeft(ABAAuxillaryDomesticNumber,7,' ') + PadRight(ABARemitterName,26,' ') + PadLeft(ABARemitterBSBAccountNumber,6,'0') + PadRight(ABAEntryDescription, 12, ' ') + PadRight(TransactionDate,6) + PadLeft(ABARateBlank,40,' '));
 
-            int Debit2_BankArray = 0;
+            int Debit2_TotalAmount = 0;
             string Debit2_RecordType;
 
             string Debit2_BSBNumber;
@@ -525,7 +525,7 @@ namespace WindowsFormsApplication1
                 Debit2_TransactionAmount = Convert.ToInt32((Convert.ToDouble(dr["OutstandingBalance"]) * 100));
                 // The running total is kept as an int in cents and written to the trailer's net
                 // and debit fields.
-                Debit2_BankArray = Debit2_BankArray + Debit2_TransactionAmount;
+                Debit2_TotalAmount = Debit2_TotalAmount + Debit2_TransactionAmount;
                 Debit2_BankTransDetail = dr["LastName"].ToString();
                 Debit2_BankTransDetail2 = dr["InvoiceNumber"].ToString();
                 Debit2_BSBCode = Settings.OriginatorBSB;
@@ -547,9 +547,9 @@ namespace WindowsFormsApplication1
             // The trailer's BSB field is always the fixed value 999-999.
             string Debit3_BSB = "999-999";
             string Debit3_Blank = "";
-            string Debit3_TotalNetTrans = Debit2_BankArray.ToString();
+            string Debit3_TotalNetTrans = Debit2_TotalAmount.ToString();
             string Debit3_Blank1 = "";
-            string Debit3_TotalNetTrans2 = Debit2_BankArray.ToString();
+            string Debit3_TotalNetTrans2 = Debit2_TotalAmount.ToString();
             string Debit3_Spacer = "";
             string Debit3_Count = DirectDebitResults.Rows.Count.ToString();
             string Debit3_Spaces2 = "";

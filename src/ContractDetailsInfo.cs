@@ -65,7 +65,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// The day when it starts
         /// </summary>
-        public DateTime dateTimePickerStartDate
+        public DateTime StartDate
         {
             get;
             set;
@@ -74,11 +74,11 @@ namespace WindowsFormsApplication1
         /// The day when it finishes
         /// </summary>
         private DateTime m_EndDate;
-        public DateTime dateTimePickerEndDate
+        public DateTime EndDate
         {
             get
             {
-                if (m_SceheduleID != "U")
+                if (m_ScheduleID != "U")
                 {
                     return new DateTime(2999, 12, 30);
                 }
@@ -109,7 +109,7 @@ namespace WindowsFormsApplication1
         /// how long it will ocurr
         /// I indefinite-, P - Performance time, U – Until-End Date
         /// </summary>
-        private string m_SceheduleID = "";
+        private string m_ScheduleID = "";
         /// <summary>
         /// Starts as an empty string, which the end-date getter treats like any non-'U' schedule.
         /// Comparisons are case-sensitive.
@@ -118,11 +118,11 @@ namespace WindowsFormsApplication1
         {
             get
             {
-                return m_SceheduleID;
+                return m_ScheduleID;
             }
             set
             {
-                m_SceheduleID = value;
+                m_ScheduleID = value;
             }
         }
         /// <summary>

@@ -166,46 +166,46 @@ namespace WindowsFormsApplication1
                     DateTime NextDue = Convert.ToDateTime(R["NextDue"]);
 
                     DateTime ProcessDate = DateTime.Now;
-                    DateTime LastProcessed;
+                    DateTime PreviousDue;
 
 
                     // An unrecognised frequency code leaves the date unchanged while RemainingTime
                     // and LastProcessed are still rewritten. AddMonths clamps the day, so 31 March
                     // minus one month gives 29 or 28 February.
                     if (FreqID == "D")
-                        LastProcessed = NextDue.AddDays(-1);
+                        PreviousDue = NextDue.AddDays(-1);
                     else if (FreqID == "W")
-                        LastProcessed = NextDue.AddDays(-7);
+                        PreviousDue = NextDue.AddDays(-7);
                     else if (FreqID == "F")
-                        LastProcessed = NextDue.AddDays(-14);
+                        PreviousDue = NextDue.AddDays(-14);
                     else if (FreqID == "3W")
-                        LastProcessed = NextDue.AddDays(-21);
+                        PreviousDue = NextDue.AddDays(-21);
                     else if (FreqID == "4W")
-                        LastProcessed = NextDue.AddDays(-28);
+                        PreviousDue = NextDue.AddDays(-28);
                     else if (FreqID == "M")
-                        LastProcessed = NextDue.AddMonths(-1);
+                        PreviousDue = NextDue.AddMonths(-1);
                     else if (FreqID == "O")
-                        LastProcessed = NextDue.AddMonths(-2);
+                        PreviousDue = NextDue.AddMonths(-2);
                     else if (FreqID == "Q")
-                        LastProcessed = NextDue.AddMonths(-3);
+                        PreviousDue = NextDue.AddMonths(-3);
                     else if (FreqID == "A")
-                        LastProcessed = NextDue.AddYears(-1);
+                        PreviousDue = NextDue.AddYears(-1);
                     else
-                        LastProcessed = NextDue;
+                        PreviousDue = NextDue;
 
                     // The result is discarded; this only throws if PerformTimes does not parse as
                     // an integer.
                     Convert.ToInt32(R["PerformTimes"].ToString());
                     int RemainingTime = Convert.ToInt32(R["RemainingTime"].ToString());
 
-                    bool IsPermanent = false;
+                    bool IsPerformTime = false;
 
                     // Contracts with ScheduleID "P" get back the run that was used. All others
                     // have RemainingTime set to zero instead.
                     if (R["ScheduleID"].ToString() == "P")
-                        IsPermanent = true;
+                        IsPerformTime = true;
                     
-                    if (IsPermanent)
+                    if (IsPerformTime)
                         RemainingTime++;
                     else
                         RemainingTime = 0;
@@ -223,7 +223,7 @@ namespace WindowsFormsApplication1
                         ADOcmd2.CommandType = CommandType.Text;
                         // Dates are passed as short-date strings in the current culture, so the
                         // database has to parse them in the same format.
-                        ADOcmd2.Parameters.AddWithValue("@NextDue", LastProcessed.ToShortDateString());
+                        ADOcmd2.Parameters.AddWithValue("@NextDue", PreviousDue.ToShortDateString());
                         ADOcmd2.Parameters.AddWithValue("@LastProcessed", ProcessDate.ToShortDateString());
                         ADOcmd2.Parameters.AddWithValue("@Remainingtime", RemainingTime.ToString());
                         ADOcmd2.Parameters.AddWithValue("@ContractID", ContractID);
