@@ -427,7 +427,7 @@ namespace WindowsFormsApplication1
                 {
                     // CurrentRow is the row the grid considers current, which may differ from
                     // selectedRow if the user clicked the grid.
-                    int i = Convert.ToInt32(dataGridView1.CurrentRow.Index);
+                    int i = dataGridView1.CurrentRow.Index;
                     selectedRow = i;
                     if (i < dataGridView1.Rows.Count - 1)
                     {
@@ -455,7 +455,7 @@ namespace WindowsFormsApplication1
             {
                 if (dataGridView1.Rows.Count > 0)
                 {
-                    int i = Convert.ToInt32(dataGridView1.CurrentRow.Index);
+                    int i = dataGridView1.CurrentRow.Index;
                     selectedRow = i;
                     if (i > 0)
                     {
@@ -480,7 +480,7 @@ namespace WindowsFormsApplication1
             {
                 if (dataGridView1.Rows.Count > 0)
                 {
-                    int i = Convert.ToInt32(dataGridView1.CurrentRow.Index);
+                    int i = dataGridView1.CurrentRow.Index;
                     selectedRow = i;
                     if (i < dataGridView1.Rows.Count - 1)
                     {
@@ -507,7 +507,7 @@ namespace WindowsFormsApplication1
             {
                 if (dataGridView1.Rows.Count > 0)
                 {
-                    int i = Convert.ToInt32(dataGridView1.CurrentRow.Index);
+                    int i = dataGridView1.CurrentRow.Index;
                     selectedRow = i;
                     if (i > 0)
                     {
@@ -877,7 +877,7 @@ namespace WindowsFormsApplication1
                 if (dialogResult != DialogResult.No)
                 {
                     DeleteRecord();
-                    int i = Convert.ToInt32(dataGridView1.CurrentRow.Index);
+                    int i = dataGridView1.CurrentRow.Index;
                     // Finds the table row through pKey rather than the grid index, because the
                     // index no longer matches the table's row order when a filter or sort is
                     // active.

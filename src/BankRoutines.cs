@@ -81,9 +81,7 @@ namespace WindowsFormsApplication1
             // other comma-separated bank formats for the same day.
             StreamWriter sw = File.CreateText(Settings.OutPutPath + @"\DirectDebits" + Convert.ToDateTime(Date).ToString("yyyyMMdd") + ".txt");
 
-            string whole_Date = Date;
-
-            string Date_Source = Convert.ToDateTime(whole_Date).ToString();
+            string Date_Source = Convert.ToDateTime(Date).ToString();
 
             string ANZRecordType = "1";
             string ANZSoftwareProvider = Settings.ANZSubscriberID;
@@ -197,9 +195,7 @@ namespace WindowsFormsApplication1
             Settings1 Settings = new Settings1();
             StreamWriter sw = File.CreateText(Settings.OutPutPath + @"\DirectDebits" + Convert.ToDateTime(Date).ToString("yyyyMMdd") + ".txt");
 
-            string whole_Date = Date;
-
-            string Date_Source = Convert.ToDateTime(whole_Date).ToString();
+            string Date_Source = Convert.ToDateTime(Date).ToString();
 
             string BNZRecordType = "1";
             // The authority number is cut to at most 7 characters.
@@ -335,9 +331,9 @@ namespace WindowsFormsApplication1
 
             // The total is summed before the header is written, because the header needs it. It is
             // in dollars, not cents.
-            for (i = 0; (i < DirectDebitResults.Rows.Count); i = (i + 1))
+            for (i = 0; i < DirectDebitResults.Rows.Count; i++)
             {
-                TotalFilAmount = (TotalFilAmount + Convert.ToDouble(DirectDebitResults.Rows[i]["OutstandingBalance"]));
+                TotalFilAmount = TotalFilAmount + Convert.ToDouble(DirectDebitResults.Rows[i]["OutstandingBalance"]);
             }
 
 
@@ -346,7 +342,7 @@ namespace WindowsFormsApplication1
 
             //Initialization of ASBInitiatingParty and EntryDescription
             string EntryDescription = "";
-            string ASBInitiatingParty = Settings.ASBRegistrationID.ToString();
+            string ASBInitiatingParty = Settings.ASBRegistrationID;
 
             OurPayerName = "";
             // Despite their names, these two header fields hold the file total in dollars and the
@@ -360,7 +356,7 @@ namespace WindowsFormsApplication1
             //Writes the ASB SMA header of the file
             sw.WriteLine(string.Format("{0},{1},{2},{3},{4},{5},{6}", ASBSoftwareProvider, ASBInitiatingParty, Convert.ToDateTime(Date).ToString("yyyyMMdd"), EntryDescription, OurPayerName, OurAccountNumber, OurPayerParticulars));
 
-            for (i = 0; (i < DirectDebitResults.Rows.Count); i = (i + 1))
+            for (i = 0; i < DirectDebitResults.Rows.Count; i++)
             {
                 // Unlike ANZ and BNZ, the account parts here are joined with dashes.
                 OurBSBBank = string.Format("{0}-{1}-{2}-{3}", DirectDebitResults.Rows[i]["Bank"].ToString(), DirectDebitResults.Rows[i]["Branch"].ToString(), DirectDebitResults.Rows[i]["Account"].ToString(), DirectDebitResults.Rows[i]["Suffix"].ToString());
@@ -420,10 +416,10 @@ namespace WindowsFormsApplication1
             // Record numbers start at 1 and rise by one per detail line.
             int RecordCountVal = 1;
 
-            USERBSB = Settings.UserBank.ToString();
-            USERBranch = Settings.UserBranch.ToString();
-            USERAccount = Settings.UserAccount.ToString();
-            USERSuffix = Settings.UserSuffix.ToString();
+            USERBSB = Settings.UserBank;
+            USERBranch = Settings.UserBranch;
+            USERAccount = Settings.UserAccount;
+            USERSuffix = Settings.UserSuffix;
 
             //Westpac specifics
             TransACEEFCode = "";
@@ -435,7 +431,7 @@ namespace WindowsFormsApplication1
             foreach (DataRow dr in DirectDebitResults.Rows)
             {
 
-                RecordCount = (RecordCountVal).ToString();
+                RecordCount = RecordCountVal.ToString();
 
                 TxnBSB = Convert.ToString(dr["Bank"]);
                 TxnBranch = Convert.ToString(dr["Branch"]);
@@ -570,12 +566,11 @@ namespace WindowsFormsApplication1
         {
             // All the padding overloads cut the value to Length first and then pad it, so the
             // result is always exactly Length characters long.
-            int length = Length;
             string strv = Value;
             //Length trimming
-            strv = LengthVerification(strv, length);
+            strv = LengthVerification(strv, Length);
             //Padded correctly
-            strv = strv.PadLeft(length);
+            strv = strv.PadLeft(Length);
             return strv;
         }
         /// <summary>
@@ -584,46 +579,42 @@ namespace WindowsFormsApplication1
         /// </summary>
         public string PadLeft(int Value, int Length)
         {
-            int length = Length;
             string strv = Value.ToString();
             //Length trimming
-            strv = LengthVerification(strv, length);
+            strv = LengthVerification(strv, Length);
 
-            strv = strv.PadLeft(length, '0');
+            strv = strv.PadLeft(Length, '0');
 
             return strv;
         }
 
         public string PadLeft(string Value, int Length, char Padder)
         {
-            int length = Length;
             string strv = Value;
             //Length trimming
-            strv = LengthVerification(strv, length);
+            strv = LengthVerification(strv, Length);
             //Padded correctly
-            strv = strv.PadLeft(length, Padder);
+            strv = strv.PadLeft(Length, Padder);
             return strv;
         }
         public string PadLeft(int Value, int Length, char Padder)
         {
-            int length = Length;
             string strv = Value.ToString();
             //Length trimming
-            strv = LengthVerification(strv, length);
+            strv = LengthVerification(strv, Length);
 
-            strv = strv.PadLeft(length, Padder);
+            strv = strv.PadLeft(Length, Padder);
 
             return strv;
         }
 
         public string PadRight(string Value, int Length)
         {
-            int length = Length;
             string strv = Value;
             //Length trimming
-            strv = LengthVerification(strv, length);
+            strv = LengthVerification(strv, Length);
             //Padded correctly
-            strv = strv.PadRight(length);
+            strv = strv.PadRight(Length);
             return strv;
         }
         /// <summary>
@@ -632,34 +623,31 @@ namespace WindowsFormsApplication1
         /// </summary>
         public string PadRight(int Value, int Length)
         {
-            int length = Length;
             string strv = Value.ToString();
             //Length trimming
-            strv = LengthVerification(strv, length);
+            strv = LengthVerification(strv, Length);
 
-            strv = strv.PadRight(length,'0');
+            strv = strv.PadRight(Length,'0');
             return strv;
         }
 
         public string PadRight(string Value, int Length, char Padder)
         {
-            int length = Length;
             string strv = Value;
             //Length trimming
-            strv = LengthVerification(strv, length);
+            strv = LengthVerification(strv, Length);
             //Padded correctly
-            strv = strv.PadRight(length, Padder);
+            strv = strv.PadRight(Length, Padder);
             return strv;
         }
        
         public string PadRight(int Value, int Length, char Padder)
         {
-            int length = Length;
             string strv = Value.ToString();
             //Length trimming
-            strv = LengthVerification(strv, length);
+            strv = LengthVerification(strv, Length);
 
-            strv = strv.PadRight(length, Padder);
+            strv = strv.PadRight(Length, Padder);
             return strv;
         }
         #endregion
@@ -669,19 +657,16 @@ namespace WindowsFormsApplication1
         //Method used to ensure that the length of the name is less than or equal to 20 and don't go over!
         private static string LengthVerification(string test)
         {
-            //Field validation
-            String NameVal = test;
-
             String NameVal2;
 
             //Verification of length
-            if (NameVal.Length > 20)
+            if (test.Length > 20)
             {
-                NameVal2 = NameVal.Substring(0, 20);
+                NameVal2 = test.Substring(0, 20);
             }
             else
             {
-                NameVal2 = NameVal;
+                NameVal2 = test;
             }
             return NameVal2;
         }
@@ -692,19 +677,16 @@ namespace WindowsFormsApplication1
         /// </summary>
         private static string LengthVerification(string test, int length)
         {
-            //Field validation
-            String NameVal = test;
-
             String NameVal2;
 
             //Verification of length
-            if (NameVal.Length > length)
+            if (test.Length > length)
             {
-                NameVal2 = NameVal.Substring(0, length);
+                NameVal2 = test.Substring(0, length);
             }
             else
             {
-                NameVal2 = NameVal;
+                NameVal2 = test;
             }
             return NameVal2;
         }

@@ -434,7 +434,7 @@ namespace WindowsFormsApplication1
                             stringsettings =    "Driver={MYOAU1001}; " +
                                                 "DATABASE=" + userSettings.Datafile + "; " +
                                                 "TYPE=MYOB; " +
-                                                "UID=" + Encryption.Decrypt(userSettings.UserName.ToString()) + "; " +
+                                                "UID=" + Encryption.Decrypt(userSettings.UserName) + "; " +
                                                 "PWD=" + Encryption.Decrypt(userSettings.Password) + "; " +
                                                 "KEY=YOUR_MYOB_ODBC_KEY; " +
                                                 "ACCESS_TYPE=READ_WRITE; " +
@@ -457,7 +457,7 @@ namespace WindowsFormsApplication1
                         stringsettings =    "Driver={MYOAU0901}; " +
                                             "DATABASE=" + userSettings.Datafile + "; " +
                                             "TYPE=MYOB; " +
-                                            "UID=" + Encryption.Decrypt(userSettings.UserName.ToString()) + "; " +
+                                            "UID=" + Encryption.Decrypt(userSettings.UserName) + "; " +
                                             "PWD=" + Encryption.Decrypt(userSettings.Password) + "; " +
                                             "KEY=YOUR_MYOB_ODBC_KEY; " +
                                             "ACCESS_TYPE=READ_WRITE; " +
