@@ -445,7 +445,7 @@ namespace WindowsFormsApplication1
                             // warning. The line keeps "Success" and the run is not marked as
                             // failed.
                             if(msg!="Warning")
-                            { reportLine.column5 = string.Format("{0}", msg);
+                            { reportLine.column5 = msg;
                             allUpdatesSuccessful = false;
                             }
                         }
@@ -525,7 +525,7 @@ namespace WindowsFormsApplication1
                             string msg = GetADONETError(ex);
                             if (msg != "Warning")
                             {
-                                reportLine.column5 = string.Format("{0}", msg);
+                                reportLine.column5 = msg;
                                 allUpdatesSuccessful = false;
                             }
                         }

@@ -570,7 +570,7 @@ namespace WindowsFormsApplication1
                             // Each ticked customer gets its own transaction. A failure for one
                             // customer leaves the others already committed, and the report lists
                             // every customer with its own outcome.
-                            OdbcTransaction rit = MYOBConnection.BeginTransaction();
+                            OdbcTransaction ODT = MYOBConnection.BeginTransaction();
                             OdbcCommand imp = MYOBConnection.CreateCommand();
 
                             try
@@ -584,7 +584,7 @@ namespace WindowsFormsApplication1
                                 rl.column5 = "Success";
 
 
-                                imp.Transaction = rit;
+                                imp.Transaction = ODT;
 
                                 // The row goes to the accounting import table rather than updating
                                 // Customers directly. The method is matched by its name, not its
@@ -604,12 +604,12 @@ namespace WindowsFormsApplication1
                                 // below rolls back this one customer.
                                 imp.CommandText = "END TRANSACTION";
                                 imp.ExecuteNonQuery();
-                                rit.Commit();
+                                ODT.Commit();
 
                             }
                             catch (OdbcException ex)
                             {
-                                rit.Rollback();
+                                ODT.Rollback();
                                 string error = GetADONETError(ex);
 
                                 // GetADONETError returns "Warning" for native numbers 1 to 9999.
@@ -618,7 +618,7 @@ namespace WindowsFormsApplication1
                                 // message.
                                 if (error != "Warning")
                                 {
-                                    rl.column5 = string.Format("{0}", error);
+                                    rl.column5 = error;
 
                                     allUpdatesSuccessful = false;
                                 }
